@@ -40,7 +40,7 @@ namespace SilverlightApplication1
         public static string ToDynamicLinq(this FilterDescriptorCollection source)
         {
             List<string> filters = new List<string>();
-            foreach (ColumnFilterDescriptor currentFilter in source.OfType<ColumnFilterDescriptor>())
+            foreach (ColumnFilterDescriptor currentFilter in source.OfType<ColumnFilterDescriptor>().Where(f => f.DistinctFilter.DistinctValues.Any()))
             {
                 // Each column's OR list is parenthesized so the && joining columns cannot split
                 // it, e.g. (Country == "UK" || Country == "USA") && (City == "London").
@@ -96,9 +96,9 @@ namespace SilverlightApplication1
             foreach (object value in (ICollection<object>)source.DistinctFilter.DistinctValues)
             {
                 // Strings are quoted with inner quotes doubled, so O"Brien becomes "O""Brien".
-                // Other values are written with their ToString output.
+                // Other values are written with their ToString output, null as null.
                 filters.Add(string.Format("{0} == {1}", source.DistinctFilter.Member,
-                                    value.GetType() == typeof(string) ? string.Format("\"{0}\"", value.ToString().Replace("\"", "\"\"")) : value));
+                                    value is string ? string.Format("\"{0}\"", value.ToString().Replace("\"", "\"\"")) : value ?? "null"));
             }
 
             return string.Join(" || ", filters.ToArray());

@@ -27,7 +27,7 @@ namespace SilverlightApplication1
                                                          // The collection is cleared before the results are
                                                          // added.
                                                          collection.Clear();
-                                                         collection.AddRange(args.Result);
+                                                         if (args.Error == null) collection.AddRange(args.Result);
                                                      };
             client.GetDistinctValuesAsync(e.Column.UniqueName);
         }

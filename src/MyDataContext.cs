@@ -10,7 +10,7 @@ namespace SilverlightApplication1
             this.Client = new NorthwindServiceSoapClient();
             this.Customers = new RadObservableCollection<Customer>();
             // The reply comes on the caller's context, so the list changes on the UI thread.
-            this.Client.GetCustomersCompleted += (s, args) => this.Customers.AddRange(args.Result);
+            this.Client.GetCustomersCompleted += (s, args) => { if (args.Error == null) this.Customers.AddRange(args.Result); };
             this.Client.GetCustomersAsync();
         }
 

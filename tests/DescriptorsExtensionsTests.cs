@@ -24,9 +24,9 @@ public class DescriptorsExtensionsTests
     [Fact]
     public void Filters()
     {
-        var filters = new FilterDescriptorCollection { Filter("Country", "UK", "USA"), Filter("City", "London") };
+        var filters = new FilterDescriptorCollection { Filter("Country", "UK", "USA"), Filter("Phone"), Filter("City", "London") };
         Assert.Equal("(Country == \"UK\" || Country == \"USA\") && (City == \"London\")", filters.ToDynamicLinq());
-        Assert.Equal("ContactName == \"O\"\"Brien\" || ContactName == 42", Filter("ContactName", "O\"Brien", 42).ToDynamicLinq());
+        Assert.Equal("ContactName == \"O\"\"Brien\" || ContactName == 42 || ContactName == null", Filter("ContactName", "O\"Brien", 42, null).ToDynamicLinq());
     }
 
     [Fact]
