@@ -57,10 +57,9 @@ namespace SilverlightApplication1
         /// <returns>Serialized collection</returns>
         public static string ToDynamicLinq(this GroupDescriptorCollection source)
         {
-            string seperator = ",";
             // Only member names are joined, with no direction, e.g. "Country,City".
             return string.Join(
-                  seperator,
+                  ",",
                   source.OfType<GroupDescriptor>().Select(d => d.Member).ToArray());
         }
 
